@@ -55,7 +55,7 @@ namespace ASP
             {
                 writer.Write("     <img src=\"shopping_cart.php_files/ajax-loader.gif\" alt=\"Please Wait\" style=\"display: none;\" id=\"loading_117200290\">\r\n");
                 writer.Write("    <span id=\"update_quantity_fields_all_117200290\">\r\n");
-                writer.Write("    <select onchange=\"\" id=\"\" name=\"\" class=\"\" style=\"\">\t\r\n");
+                writer.Write("    <select onchange=\"this.form.submit()\" id=\"\" name=\"q\" class=\"\" style=\"\">\t\r\n");
                 int q;
                 for (q = 1; q <= Convert.ToInt32(Quantity); ++q)
                 {
@@ -74,7 +74,11 @@ namespace ASP
                 WriteTo(writer, abc.PQuantity);
                 writer.Write("\r\n          \r\n        </span>\r\n");
                 writer.Write("        <div class=\"mart-10\">\r\n");
-                writer.Write("        <a href=\"cart.php?action=remove&amp;item=50d6cbbc9591c\" onclick=\"Cart.RemoveItem('50d6cbbc9591c'); return false;\" class=\"CartRemoveLink\">Remove</a>\r\n");
+                writer.Write("        <a href=\"");
+                WriteTo(writer, Href("~/ShopingCart.cshtml"));
+                writer.Write("?action=remove&amp;item=");
+                WriteTo(writer, Id);
+                writer.Write("\" class=\"CartRemoveLink\">Remove</a>\r\n");
                 writer.Write("        </div>\r\n");
             });
         }

@@ -40,7 +40,9 @@ namespace ASP
                 writer.Write("\r\n");
                 writer.Write("                    <p></p>\r\n");
                 writer.Write("\t\t\t\t\t<p>\r\n");
-                writer.Write("\t\t\t\t\t\t<a href=\"#\" class=\"view\">View</a><a href=\"#\" class=\"buy\">Buy this Product</a>\r\n");
+                writer.Write("\t\t\t\t\t\t<a href=\"#\" class=\"view\">View</a><a href=\"");
+                WriteTo(writer, Href("~/ShopingCart.cshtml", name));
+                writer.Write("\" class=\"buy\">Buy this Product</a>\r\n");
                 writer.Write("\t\t\t\t\t</p>\r\n");
                 writer.Write("\t\t\t\t</div>\r\n");
             });

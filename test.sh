@@ -14,6 +14,8 @@ FAILED=0
 
 get() { path=$1; shift; curl -s -i "$@" "$B$path" > "$PAGE"; }
 has() { grep -qF -- "$1" "$PAGE" || { echo "  missing: $1"; return 1; }; }
+open_databases() { ls -l /proc/$(pgrep -f "applications=/:$TMP/src")/fd | grep -c MyDB.sqlite; }
+closes_database() { [ "$(open_databases)" -le "$1" ] || { echo "  MyDB.sqlite left open"; return 1; }; }
 count() { [ "$(grep -cF -- "$1" "$PAGE")" = "$2" ] || { echo "  not $2 times: $1"; return 1; }; }
 run() {
     if "$1"; then
@@ -48,7 +50,9 @@ buying_again_keeps_one_row() {
     get /ShopingCart.cshtml/Red%20Shirt && count 'action=remove&amp;item=1"' 1 && count '<p>choosed: </p>' 2
 }
 quantity_change_is_stored() {
-    get /ShopingCart.cshtml -d item=2 -d q=3 && has '<p>choosed: </p> 3' && has '>121.5</strong>'
+    open=$(open_databases)
+    get /ShopingCart.cshtml -d item=2 -d q=3 && has '<p>choosed: </p> 3' && has '>121.5</strong>' &&
+    closes_database $open
 }
 quantity_not_a_number_changes_nothing() {
     get /ShopingCart.cshtml -d item=2 -d q=abc; get /ShopingCart.cshtml &&

@@ -6,8 +6,8 @@ public class Cart
 {
     public void UpdateQuantity(string q)
     {
-        Database db = Database.Open("MyDB");
-        db.Execute("UPDATE ShopingCart SET PQuantity=@0 WHERE PId=@1", Convert.ToInt32(q), HttpContext.Current.Request["item"]);
+        using (Database db = Database.Open("MyDB"))
+            db.Execute("UPDATE ShopingCart SET PQuantity=@0 WHERE PId=@1", Convert.ToInt32(q), HttpContext.Current.Request["item"]);
     }
     public Cart()
     {

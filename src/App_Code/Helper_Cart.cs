@@ -67,8 +67,9 @@ namespace ASP
                 }
                 writer.Write("\t</select>     \r\n");
 
-                Database db = Database.Open("MyDB");
-                dynamic abc = db.QuerySingle("SELECT *FROM ShopingCart WHERE PName=@0", name);
+                dynamic abc;
+                using (Database db = Database.Open("MyDB"))
+                    abc = db.QuerySingle("SELECT *FROM ShopingCart WHERE PName=@0", name);
 
                 writer.Write("    <p>choosed: </p> ");
                 WriteTo(writer, abc.PQuantity);

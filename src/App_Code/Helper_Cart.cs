@@ -67,12 +67,12 @@ namespace ASP
                 }
                 writer.Write("\t</select>     \r\n");
 
-                dynamic abc;
+                dynamic item;
                 using (Database db = Database.Open("MyDB"))
-                    abc = db.QuerySingle("SELECT *FROM ShopingCart WHERE PName=@0", name);
+                    item = db.QuerySingle("SELECT *FROM ShopingCart WHERE PName=@0", name);
 
                 writer.Write("    <p>choosed: </p> ");
-                WriteTo(writer, abc.PQuantity);
+                WriteTo(writer, item.PQuantity);
                 writer.Write("\r\n          \r\n        </span>\r\n");
                 writer.Write("        <div class=\"mart-10\">\r\n");
                 writer.Write("        <a href=\"");

@@ -56,8 +56,7 @@ namespace ASP
                 writer.Write("     <img src=\"shopping_cart.php_files/ajax-loader.gif\" alt=\"Please Wait\" style=\"display: none;\" id=\"loading_117200290\">\r\n");
                 writer.Write("    <span id=\"update_quantity_fields_all_117200290\">\r\n");
                 writer.Write("    <select onchange=\"this.form.submit()\" id=\"\" name=\"q\" class=\"\" style=\"\">\t\r\n");
-                int q;
-                for (q = 1; q <= Convert.ToInt32(Quantity); ++q)
+                for (int q = 1; q <= Convert.ToInt32(Quantity); ++q)
                 {
                     writer.Write("<option value=\"");
                     WriteTo(writer, q);

@@ -7,7 +7,7 @@ namespace ASP
 {
     public class Helper_Cart : HelperPage
     {
-        public static HelperResult Div1(string image)
+        public static HelperResult ItemImage(string image)
         {
             return new HelperResult(writer =>
             {
@@ -25,7 +25,7 @@ namespace ASP
             });
         }
 
-        public static HelperResult Div2(string price, string name)
+        public static HelperResult ItemDetails(string price, string name)
         {
             return new HelperResult(writer =>
             {
@@ -49,7 +49,7 @@ namespace ASP
             });
         }
 
-        public static HelperResult Div3(string Quantity, string name, int Id)
+        public static HelperResult ItemQuantity(string Quantity, string name, int Id)
         {
             return new HelperResult(writer =>
             {
@@ -83,12 +83,12 @@ namespace ASP
             });
         }
 
-        public static HelperResult Div4(string price)
+        public static HelperResult ItemAmount(string amount)
         {
             return new HelperResult(writer =>
             {
                 writer.Write("            <strong id=\"amount_117200290\">");
-                WriteTo(writer, price);
+                WriteTo(writer, amount);
                 writer.Write("</strong> \r\n");
             });
         }
